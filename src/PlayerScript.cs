@@ -1,0 +1,37 @@
+using UnityEngine;
+
+[RequireComponent(typeof(Rigidbody2D))]
+public class PlayerScript : MonoBehaviour
+{
+    public Vector3 jump;
+    public float jumpForce = 2.0f;
+    public bool isGrounded=true;
+
+    Rigidbody2D rb;
+
+    void Start()
+    {
+        isGrounded = true;
+        rb = GetComponent<Rigidbody2D>();
+        // Overwrites any inspector value; with jumpForce 2 the impulse is (0, 4).
+        jump = new Vector3(0.0f, 2.0f);
+    }
+    /// <summary>
+    /// This re-arms the jump while touching any collider, not only the ground.
+    /// </summary>
+    void OnCollisionStay2D()
+    {
+        isGrounded = true;
+    }
+
+    void Update()
+    {
+        if (Input.GetMouseButtonDown(0)&&isGrounded)
+        {
+            print("jump");
+            rb.AddForce(jump * jumpForce, ForceMode2D.Impulse);
+            // Cleared at once, so further taps do nothing until contact is reported again.
+            isGrounded = false;
+        }
+    }
+}
