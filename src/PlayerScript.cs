@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 [RequireComponent(typeof(Rigidbody2D))]
 public class PlayerScript : MonoBehaviour
@@ -22,6 +23,25 @@ public class PlayerScript : MonoBehaviour
     void OnCollisionStay2D()
     {
         isGrounded = true;
+    }
+
+    // Fruit scores; a rock ends the run.
+    void OnCollisionEnter2D(Collision2D collision)
+    {
+        int score = PlayerPrefs.GetInt("scorenow");
+        if (collision.gameObject.tag == "Fruit")
+        {
+            PlayerPrefs.SetInt("scorenow", score + 1);
+            Destroy(collision.gameObject);
+        }
+        else if (collision.gameObject.tag == "Rock")
+        {
+            if (score > PlayerPrefs.GetInt("easterHighScore"))
+            {
+                PlayerPrefs.SetInt("easterHighScore", score);
+            }
+            SceneManager.LoadScene(2);
+        }
     }
 
     void Update()
